@@ -437,7 +437,7 @@ namespace PageSettingsDialogs
             this.LogoPictureBox.Image = null;
             try
             {
-                string path = Path.Combine(MetroMainForm.Instance.projectFolder, XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Value);
+                string path = Path.Combine(MetroMainForm.Instance.projectFolder, XmlMelveren.GetInstance().Properties.PageLogo.Value);
                 if (File.Exists(path))
                 {
                     File.Delete(path);
@@ -448,10 +448,10 @@ namespace PageSettingsDialogs
             }
             // The logo is cleared and its size reset to 100 x 100, and the change is saved
             // immediately instead of waiting for OK.
-            XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Value = "";
-            XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Height = 100;
-            XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Width = 100;
-            XmlMelveren.ciUk7Kq0c().Save();
+            XmlMelveren.GetInstance().Properties.PageLogo.Value = "";
+            XmlMelveren.GetInstance().Properties.PageLogo.Height = 100;
+            XmlMelveren.GetInstance().Properties.PageLogo.Width = 100;
+            XmlMelveren.GetInstance().Save();
         }
 
         private void SelectLogoButton_Click(object sender, EventArgs e)
@@ -473,7 +473,7 @@ namespace PageSettingsDialogs
                 }
                 try
                 {
-                    string path = Path.Combine(MetroMainForm.Instance.projectFolder, XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Value.Replace(NativeMemory.MemoryPatcher.ResolveResourceString(2202), NativeMemory.MemoryPatcher.ResolveResourceString(2208)));
+                    string path = Path.Combine(MetroMainForm.Instance.projectFolder, XmlMelveren.GetInstance().Properties.PageLogo.Value.Replace(NativeMemory.MemoryPatcher.ResolveResourceString(2202), NativeMemory.MemoryPatcher.ResolveResourceString(2208)));
                     if (!string.IsNullOrEmpty(path) && File.Exists(path))
                     {
                         File.Delete(path);
@@ -495,12 +495,12 @@ namespace PageSettingsDialogs
                 }
                 // The saved value has to name the copied file for the load in the Shown handler to
                 // find it again.
-                XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Value = NativeMemory.MemoryPatcher.ResolveResourceString(2232) + Path.GetFileName(dialog.FileName);
+                XmlMelveren.GetInstance().Properties.PageLogo.Value = NativeMemory.MemoryPatcher.ResolveResourceString(2232) + Path.GetFileName(dialog.FileName);
                 // Height and width come from the loaded image, so they are stored in the image's
                 // own pixels, not the 100 x 100 box size.
-                XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Height = this.LogoPictureBox.Image.Height;
-                XmlMelveren.ciUk7Kq0c().Properties.PageLogo.Width = this.LogoPictureBox.Image.Width;
-                XmlMelveren.ciUk7Kq0c().Save();
+                XmlMelveren.GetInstance().Properties.PageLogo.Height = this.LogoPictureBox.Image.Height;
+                XmlMelveren.GetInstance().Properties.PageLogo.Width = this.LogoPictureBox.Image.Width;
+                XmlMelveren.GetInstance().Save();
             }
         }
 
@@ -509,14 +509,14 @@ namespace PageSettingsDialogs
             // Reads the controls through GetInstance rather than this, so the values come from the
             // shared instance; the two are the same object only when the dialog was opened through
             // GetInstance.
-            XmlMelveren.ciUk7Kq0c().Properties.AutoPlay.Value = GetInstance().AutoPlayCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2260) : NativeMemory.MemoryPatcher.ResolveResourceString(2250);
+            XmlMelveren.GetInstance().Properties.AutoPlay.Value = GetInstance().AutoPlayCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2260) : NativeMemory.MemoryPatcher.ResolveResourceString(2250);
             // Converts seconds back to the stored milliseconds, so a slider at 15 saves 15000;
             // this is the inverse of the division done when the dialog is shown.
-            XmlMelveren.ciUk7Kq0c().Properties.AutoPlay.Time = GetInstance().AutoPlayTrackBar.Value * 1000;
-            XmlMelveren.ciUk7Kq0c().Properties.ReadBackward = GetInstance().ReadBackwardCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2278) : NativeMemory.MemoryPatcher.ResolveResourceString(2268);
-            XmlMelveren.ciUk7Kq0c().Properties.RenderPdfBackward = GetInstance().RenderPdfBackwardCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2296) : NativeMemory.MemoryPatcher.ResolveResourceString(2286);
-            XmlMelveren.ciUk7Kq0c().Properties.CloseButton = GetInstance().CloseButtonCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2314) : NativeMemory.MemoryPatcher.ResolveResourceString(2304);
-            XmlMelveren.ciUk7Kq0c().Save();
+            XmlMelveren.GetInstance().Properties.AutoPlay.Time = GetInstance().AutoPlayTrackBar.Value * 1000;
+            XmlMelveren.GetInstance().Properties.ReadBackward = GetInstance().ReadBackwardCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2278) : NativeMemory.MemoryPatcher.ResolveResourceString(2268);
+            XmlMelveren.GetInstance().Properties.RenderPdfBackward = GetInstance().RenderPdfBackwardCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2296) : NativeMemory.MemoryPatcher.ResolveResourceString(2286);
+            XmlMelveren.GetInstance().Properties.CloseButton = GetInstance().CloseButtonCheckBox.Checked ? NativeMemory.MemoryPatcher.ResolveResourceString(2314) : NativeMemory.MemoryPatcher.ResolveResourceString(2304);
+            XmlMelveren.GetInstance().Save();
             base.DialogResult = DialogResult.OK;
         }
     }
