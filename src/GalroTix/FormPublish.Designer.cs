@@ -188,6 +188,7 @@ namespace GalroTix
             this.chkSaveWeb.Size = new System.Drawing.Size(126, 19);
             this.chkSaveWeb.TabIndex = 46;
             this.chkSaveWeb.Text = "Lưu thông tin đăng nhập";
+            this.chkSaveWeb.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.chkSaveWeb_ToggleStateChanged);
             // 
             // radLabel7
             // 
@@ -283,6 +284,7 @@ namespace GalroTix
             this.chkWebSaveData.Size = new System.Drawing.Size(127, 18);
             this.chkWebSaveData.TabIndex = 50;
             this.chkWebSaveData.Text = "Lưu dữ liệu đăng nhập";
+            this.chkWebSaveData.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.chkWebSaveData_ToggleStateChanged);
             // 
             // radLabel3
             // 

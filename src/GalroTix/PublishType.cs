@@ -1,0 +1,10 @@
+namespace GalroTix
+{
+    public enum PublishType
+    {
+        Web,
+        Windows,
+        WinKiosk,
+        Mac
+    }
+}

@@ -1,0 +1,67 @@
+using System.IO;
+using System.Windows.Forms;
+using GalroTix.Xml;
+using Ionic.Zip;
+using Xunit;
+
+namespace GalroTix.Tests
+{
+    public class PublishTests
+    {
+        /// <summary>Publishes the new project "demo" for type from the main window; returns the output folder.</summary>
+        private static string Publish(PublishType type)
+        {
+            string output = null;
+            Ui.Run(() =>
+            {
+                MetroMainForm main = Ui.OpenProject("demo");
+                Ui.Dialog(main, "btnPublish" + type, FormPublish.GetInstance, dialog =>
+                {
+                    Button publish = Ui.Find<Button>(dialog, "btnPublish");
+                    publish.PerformClick();
+                    Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
+                    Assert.Equal("Open folder", publish.Text);
+                });
+                output = Path.Combine(main.projectFolder, type.ToString());
+                main.Close();
+            });
+            return output;
+        }
+
+        [Fact]
+        public void WebPutsTheBookNameAndCloseButtonIntoThePlayer()
+        {
+            string output = Publish(PublishType.Web);
+
+            string page = File.ReadAllText(Path.Combine(output, "flipbook.htm"));
+            Assert.Contains("<h1>demo</h1>", page);
+            Assert.DoesNotContain("757a0938-15a7-4562-87f3-9fb43dcc9d1e", page);
+            Assert.Equal("Không", XmlMelverenConfig.LoadFromXml(Path.Combine(output, "configs.xml")).Config.CloseButton);
+            Assert.Equal("Không", XmlMelveren.LoadFromXml(Path.Combine(output, "config.xml")).Properties.CloseButton);
+        }
+
+        [Theory]
+        [InlineData(PublishType.Windows, "windows.exe")]
+        [InlineData(PublishType.WinKiosk, "np.htm")]
+        public void WindowsTypesPackTheFolderIntoASelfExtractor(PublishType type, string package)
+        {
+            string output = Publish(type);
+
+            using (ZipFile zip = ZipFile.Read(Path.Combine(output, package)))
+            {
+                Assert.Contains("configs.xml", zip.EntryFileNames);
+                Assert.DoesNotContain("flipbook.htm", zip.EntryFileNames);
+            }
+            Assert.False(File.Exists(Path.Combine(output, "flipbook.htm")));
+        }
+
+        [Fact]
+        public void MacLeavesNoWebOrWindowsEntryFiles()
+        {
+            string output = Publish(PublishType.Mac);
+
+            Assert.True(File.Exists(Path.Combine(output, "config.xml")));
+            Assert.DoesNotContain(new[] { "flipbook.htm", "windows.exe", "np.htm" }, name => File.Exists(Path.Combine(output, name)));
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using GalroTix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GalroTix.Tests
+{
+    /// <summary>
+    /// Runs every test body on one UI thread, as the program runs, and drives its dialogs.
+    /// </summary>
+    static class Ui
+    {
+        private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "galrotix-tests-" + Process.GetCurrentProcess().Id);
+
+        static Ui()
+        {
+            // Keeps the saved settings of XmlConfig away from the user's own.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
+            Thread thread = new Thread(() => { foreach (Action action in queue.GetConsumingEnumerable()) action(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            queue.Add(() => { try { body(); } catch (Exception ex) { error = ex; } done.Set(); });
+            done.Wait();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Opens the main window on a new project folder named name.</summary>
+        public static MetroMainForm OpenProject(string name)
+        {
+            string folder = Path.Combine(Home, Guid.NewGuid().ToString("N"), name);
+            MetroMainForm main = new MetroMainForm(folder);
+            main.Show();
+            return main;
+        }
+
+        /// <summary>Clicks the named control of owner and, once the dialog opened by that shows, runs act in it and closes it.</summary>
+        public static void Dialog(Control owner, string name, Func<Form> dialog, Action<Form> act)
+        {
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = dialog();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                try { act(form); } catch (Exception ex) { error = ex; }
+                if (form.Visible) form.Close();
+            };
+            timer.Start();
+            Find<Button>(owner, name).PerformClick();
+            timer.Dispose();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        public static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true)[0];
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void WaitFor(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(120), "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
