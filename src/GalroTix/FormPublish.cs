@@ -281,7 +281,7 @@ namespace GalroTix
                 var melverenConfig = mainForm.BuildConfig();
                 // The built config is saved into the shared player folder before that folder is
                 // copied, so the copy carries the current settings into the output.
-                melverenConfig.SaveToXml(Path.Combine(MetroMainForm.PLAYER_PATH, "configs.xml"));
+                melverenConfig.SaveToXml(Path.Combine(MetroMainForm.PLAYER_PATH, "Configs.xml"));
 
 
                 try

@@ -49,7 +49,7 @@ namespace GalroTix.Tests
 
             using (ZipFile zip = ZipFile.Read(Path.Combine(output, package)))
             {
-                Assert.Contains("configs.xml", zip.EntryFileNames);
+                Assert.Contains("config.xml", zip.EntryFileNames);
                 Assert.DoesNotContain("flipbook.htm", zip.EntryFileNames);
             }
             Assert.False(File.Exists(Path.Combine(output, "flipbook.htm")));

@@ -20,12 +20,14 @@ namespace GalroTix.Tests
     {
         private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
 
-        public static readonly string Home = Path.Combine(Path.GetTempPath(), "galrotix-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string Home = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-home");
 
         static Ui()
         {
             // Keeps the saved settings of XmlConfig away from the user's own.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
+            if (Directory.Exists(Home)) Directory.Delete(Home, true);
+            Directory.CreateDirectory(Home);
             Thread thread = new Thread(() => { foreach (Action action in queue.GetConsumingEnumerable()) action(); });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);

@@ -1,0 +1,91 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace GalroTix.Tests
+{
+    /// <summary>
+    /// Runs the stand-in web service of stubs/WebService at the address GalroTix.exe.config names.
+    /// </summary>
+    public sealed class WebServiceServer
+    {
+        public readonly string Uploads = Path.Combine(Ui.Home, "uploads");
+
+        public WebServiceServer()
+        {
+            string url = ConfigurationManager.OpenExeConfiguration(typeof(AppHelper).Assembly.Location).AppSettings.Settings["WebServiceUrl"].Value;
+            Thread thread = new Thread(() => WebService.Program.Main(new[] { url, Uploads }));
+            thread.IsBackground = true;
+            thread.Start();
+            Thread.Sleep(500);
+        }
+    }
+
+    public class WebServiceTests : IClassFixture<WebServiceServer>
+    {
+        private readonly WebServiceServer server;
+
+        public WebServiceTests(WebServiceServer server)
+        {
+            this.server = server;
+        }
+
+        private static string NewEmail()
+        {
+            return Guid.NewGuid().ToString("N") + "@example.test";
+        }
+
+        [Fact]
+        public void CreateAccountRefusesATakenEmail()
+        {
+            string email = NewEmail();
+            Assert.Equal("Account created.", AppHelper.CreateAccount(email, "secret"));
+            Assert.StartsWith("Account not created", AppHelper.CreateAccount(email, "other"));
+        }
+
+        [Fact]
+        public void TestLoginShowsWhetherTheLoginWorked()
+        {
+            string email = NewEmail();
+            AppHelper.CreateAccount(email, "secret");
+            string right = null, wrong = null;
+            Ui.Run(() =>
+            {
+                RadButton button = new RadButton();
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.GetType().Name.Contains("MessageBox")) { form.Close(); break; }
+                    }
+                };
+                closer.Start();
+                right = AppHelper.TestLogin(email, "secret", button);
+                wrong = AppHelper.TestLogin(email, "wrong", button);
+                closer.Dispose();
+                Assert.True(button.Enabled);
+            });
+            Assert.Equal("Login succeeded.", right);
+            Assert.StartsWith("Login failed", wrong);
+        }
+
+        [Fact]
+        public void WebUploadStoresTheZipUnderTheAccount()
+        {
+            string email = NewEmail();
+            AppHelper.CreateAccount(email, "secret");
+            string zip = Path.Combine(Ui.Home, "upload.zip");
+            File.WriteAllBytes(zip, new byte[] { 80, 75, 5, 6 });
+
+            Assert.Null(AppHelper.WebUpload(email, "secret", "demo", zip));
+            Assert.Equal(new byte[] { 80, 75, 5, 6 }, File.ReadAllBytes(Path.Combine(server.Uploads, email, "demo")));
+            Assert.NotNull(AppHelper.WebUpload(email, "wrong", "other", zip));
+            Assert.False(File.Exists(Path.Combine(server.Uploads, email, "other")));
+        }
+    }
+}
