@@ -27,8 +27,16 @@ namespace WebService
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                context.Response.StatusCode = Handle(context.Request, accounts, folder);
-                context.Response.Close();
+                try
+                {
+                    context.Response.StatusCode = Handle(context.Request, accounts, folder);
+                    context.Response.Close();
+                }
+                catch (Exception ex)
+                {
+                    // A request the listener already refused, or a malformed one: serve the next.
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
