@@ -26,6 +26,12 @@ namespace GalroTix.Tests
                 Ui.Dialog(main, "btnPageSettings", PageSettingsForm.GetInstance, dialog => settingsShown = true);
                 Assert.True(settingsShown);
                 main.Close();
+
+                // Opening the folder again loads its project instead of making a new one.
+                XmlMelveren.GetInstance().Properties.Bookname = "renamed";
+                XmlMelveren.GetInstance().Save();
+                new MetroMainForm(main.projectFolder).Dispose();
+                Assert.Equal("renamed", XmlMelveren.GetInstance().Properties.Bookname);
             });
         }
     }
