@@ -34,17 +34,7 @@ namespace GalroTix.Xml
             {
                 if (instance == null)
                 {
-                    if (File.Exists(FilePath))
-                    {
-                        using (FileStream stream = File.OpenRead(FilePath))
-                        {
-                            instance = (XmlConfig)new XmlSerializer(typeof(XmlConfig)).Deserialize(stream);
-                        }
-                    }
-                    else
-                    {
-                        instance = new XmlConfig();
-                    }
+                    instance = File.Exists(FilePath) ? XmlFile.Load<XmlConfig>(FilePath) : new XmlConfig();
                 }
                 return instance;
             }
@@ -102,10 +92,7 @@ namespace GalroTix.Xml
         public void SaveToXml()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-            using (FileStream stream = File.Create(FilePath))
-            {
-                new XmlSerializer(typeof(XmlConfig)).Serialize(stream, this);
-            }
+            XmlFile.Save(FilePath, this);
         }
     }
 }

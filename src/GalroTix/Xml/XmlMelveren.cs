@@ -51,18 +51,12 @@ namespace GalroTix.Xml
 
         public static XmlMelveren LoadFromXml(string path)
         {
-            using (FileStream stream = File.OpenRead(path))
-            {
-                return (XmlMelveren)new XmlSerializer(typeof(XmlMelveren)).Deserialize(stream);
-            }
+            return XmlFile.Load<XmlMelveren>(path);
         }
 
         public void SaveToXml(string path)
         {
-            using (FileStream stream = File.Create(path))
-            {
-                new XmlSerializer(typeof(XmlMelveren)).Serialize(stream, this);
-            }
+            XmlFile.Save(path, this);
         }
     }
 

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Xml.Serialization;
 
 namespace GalroTix.Xml
@@ -23,18 +22,12 @@ namespace GalroTix.Xml
 
         public static XmlMelverenConfig LoadFromXml(string path)
         {
-            using (FileStream stream = File.OpenRead(path))
-            {
-                return (XmlMelverenConfig)new XmlSerializer(typeof(XmlMelverenConfig)).Deserialize(stream);
-            }
+            return XmlFile.Load<XmlMelverenConfig>(path);
         }
 
         public void SaveToXml(string path)
         {
-            using (FileStream stream = File.Create(path))
-            {
-                new XmlSerializer(typeof(XmlMelverenConfig)).Serialize(stream, this);
-            }
+            XmlFile.Save(path, this);
         }
     }
 
