@@ -51,6 +51,7 @@ namespace GalroTix.Tests
             {
                 Assert.Contains("config.xml", zip.EntryFileNames);
                 Assert.DoesNotContain("flipbook.htm", zip.EntryFileNames);
+                Assert.DoesNotContain(zip.EntryFileNames, name => name.StartsWith("mac.app/"));
             }
             Assert.False(File.Exists(Path.Combine(output, "flipbook.htm")));
         }
@@ -61,6 +62,7 @@ namespace GalroTix.Tests
             string output = Publish(PublishType.Mac);
 
             Assert.True(File.Exists(Path.Combine(output, "config.xml")));
+            Assert.True(File.Exists(Path.Combine(output, "mac.app", "Contents", "Info.plist")));
             Assert.DoesNotContain(new[] { "flipbook.htm", "windows.exe", "np.htm" }, name => File.Exists(Path.Combine(output, name)));
         }
     }
