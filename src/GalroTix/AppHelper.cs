@@ -210,7 +210,7 @@ namespace GalroTix
             return client;
         }
 
-        private static string WebServiceUrl(string path)
+        internal static string WebServiceUrl(string path)
         {
             // Read from GalroTix.exe.config whichever program hosts this assembly.
             Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(AppHelper).Assembly.Location);

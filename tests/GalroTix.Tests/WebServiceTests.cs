@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,7 +16,7 @@ namespace GalroTix.Tests
 
         public WebServiceServer()
         {
-            string url = ConfigurationManager.OpenExeConfiguration(typeof(AppHelper).Assembly.Location).AppSettings.Settings["WebServiceUrl"].Value;
+            string url = AppHelper.WebServiceUrl("");
             Thread thread = new Thread(() => WebService.Program.Main(new[] { url, Uploads }));
             thread.IsBackground = true;
             thread.Start();
