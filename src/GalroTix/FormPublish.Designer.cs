@@ -304,7 +304,7 @@ namespace GalroTix
             // 
             // radLabel5
             // 
-            this.radLabel5.Location = new System.Drawing.Point(12, 9);
+            this.radLabel5.Location = new System.Drawing.Point(12, 35);
             this.radLabel5.Name = "radLabel5";
             this.radLabel5.Size = new System.Drawing.Size(80, 18);
             this.radLabel5.TabIndex = 45;
@@ -312,7 +312,7 @@ namespace GalroTix
             // 
             // radLabel6
             // 
-            this.radLabel6.Location = new System.Drawing.Point(12, 35);
+            this.radLabel6.Location = new System.Drawing.Point(12, 9);
             this.radLabel6.Name = "radLabel6";
             this.radLabel6.Size = new System.Drawing.Size(81, 18);
             this.radLabel6.TabIndex = 43;

@@ -92,14 +92,17 @@ namespace GalroTix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowPublish(MetroMainForm frmMain, string path, PublishType publishType)
         {
-            // The list is rebuilt on every show, so the designer items are replaced. "Windows" is
-            // added only for web publishing.
+            // The list is rebuilt on every show, so the designer items are replaced. "Windows" and
+            // the two upload choices, whose markers publishProc reads, are added only for web
+            // publishing.
             rddTypePublish.Items.Clear();
             rddTypePublish.Items.Add("Admin panel");
             rddTypePublish.Items.Add("HTML");
 
             if (publishType == PublishType.Web) {
                 rddTypePublish.Items.Add("Windows");
+                rddTypePublish.Items.Add("Phát hành FTP miễn phí");
+                rddTypePublish.Items.Add("Phát hành tài khoản trả phí");
             }
 
             rddTypePublish.SelectedIndex = 0;
@@ -296,7 +299,7 @@ namespace GalroTix
 
                 // These are the output file names inside the type subfolder. Each branch below
                 // deletes the files that do not belong to its type.
-                winkioskFile = Path.Combine(publishFolderSelected, "np.htm");
+                winkioskFile = Path.Combine(publishFolderSelected, "np.exe");
                 windowsFile = Path.Combine(publishFolderSelected, "windows.exe");
                 flipbookFile = Path.Combine(publishFolderSelected, "flipbook.htm");
                 var indexPath = Path.Combine(publishFolderSelected, "index.htm");
@@ -319,7 +322,7 @@ namespace GalroTix
 
                 try
                 {
-                    if(melverenConfig.Config.DownloadAllow == @"Cho phép")
+                    if(melverenConfig.Config.DownloadAllow != @"Cho phép")
                         AppHelper.DeletePath(downloadPath);
                 }
                 catch {}
@@ -364,11 +367,12 @@ namespace GalroTix
                     catch (System.Exception ex)
                     {
                         // The error log is written relative to the process working directory, not
-                        // to the output folder.
+                        // to the output folder; the error then goes on to be reported.
                         StreamWriter sw = File.AppendText("error_log.txt");
                         sw.WriteLine(DateTime.Now.ToString() + ": " + ex.Message);
                         sw.Flush();
                         sw.Close();
+                        throw;
                     }
 
 
@@ -386,14 +390,14 @@ namespace GalroTix
                         AppHelper.DeletePath(macFilePath);
 
                         // The self-extracting exe is built in the working directory from the whole
-                        // subfolder. After the old windows.exe is deleted, the new one is copied
-                        // in under that name. The build has to happen before that copy, or the new
-                        // exe would pack an older exe inside itself.
+                        // subfolder and copied in as windows.exe. The old windows.exe and the
+                        // non-Windows files are deleted before the build, or the new exe would
+                        // pack them inside itself.
                         var tempExePath = "win.exe";
-                        AppHelper.CreateSelfExtractor(tempExePath, "...", "Hello World", new string[] { publishFolderSelected });
                         AppHelper.DeletePath(nonWindowsPath2);
                         AppHelper.DeletePath(nonWindowsPath);
                         AppHelper.DeleteFile(windowsFile);
+                        AppHelper.CreateSelfExtractor(tempExePath, "...", "Hello World", new string[] { publishFolderSelected });
                         File.Copy(tempExePath, windowsFile);
                         
                         AppHelper.DeleteFile(tempExePath);
@@ -404,6 +408,7 @@ namespace GalroTix
                         sw.WriteLine(DateTime.Now.ToString() + ": " + ex.Message);
                         sw.Flush();
                         sw.Close();
+                        throw;
                     }
                 }
                 else if (currentPublishType == PublishType.WinKiosk)
@@ -418,13 +423,13 @@ namespace GalroTix
                         AppHelper.DeletePath(licenseTxtPath);
                         AppHelper.DeletePath(macFilePath);
 
-                        // The kiosk package is built the same way, but it is copied over np.htm.
+                        // The kiosk package is built the same way, but it is copied in as np.exe.
                         // That is the path btnPublish_Click later starts for WinKiosk.
                         var tempExePath = "winkiosk.exe";
-                        AppHelper.CreateSelfExtractor(tempExePath, "...", "Hello World", new string[] { publishFolderSelected });
                         AppHelper.DeletePath(nonWindowsPath2);
                         AppHelper.DeletePath(nonWindowsPath);
                         AppHelper.DeleteFile(winkioskFile);
+                        AppHelper.CreateSelfExtractor(tempExePath, "...", "Hello World", new string[] { publishFolderSelected });
                         
                         File.Copy(tempExePath, winkioskFile);
 
@@ -437,6 +442,7 @@ namespace GalroTix
                         sw.WriteLine(DateTime.Now.ToString() + ": " + ex.Message);
                         sw.Flush();
                         sw.Close();
+                        throw;
                     }
                 }
                 else
@@ -551,8 +557,12 @@ namespace GalroTix
                 // the current type instead of publishing again.
                 this.isPublished = true;             
             }
-            catch (System.Exception)
-            {}
+            catch (System.Exception ex) when (!(ex is ThreadAbortException))
+            {
+                // A failed publish returns the dialog to its pre-publish state and shows the error.
+                uiContext.Send(new SendOrPostCallback(PublishCallBackEnd), null);
+                uiContext.Send(new SendOrPostCallback(PublishCallbackResult), ex.Message);
+            }
             
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace GalroTix.Tests
@@ -64,6 +65,26 @@ namespace GalroTix.Tests
 
             Assert.NotNull(AppHelper.FtpPublish(server.Host, "user", "wrong", local, null, "other"));
             Assert.False(Directory.Exists(Path.Combine(server.Root, "other")));
+        }
+
+        [Fact]
+        public void WebPublishingToAFreeFtpServerUploadsTheOutput()
+        {
+            Ui.Run(() =>
+            {
+                MetroMainForm main = Ui.OpenProject("demo");
+                Ui.Dialog(main, "btnPublishWeb", FormPublish.GetInstance, dialog =>
+                {
+                    Ui.ChooseType(dialog, "miễn phí");
+                    Ui.Find<Control>(dialog, "txtWebHostname").Text = server.Host;
+                    Ui.Find<Control>(dialog, "txtWebUsername").Text = "user";
+                    Ui.Find<Control>(dialog, "txtWebPassword").Text = "secret";
+                    Ui.Find<Button>(dialog, "btnPublish").PerformClick();
+                    Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
+                });
+                main.Close();
+            });
+            Assert.Contains("<h1>demo</h1>", File.ReadAllText(Path.Combine(server.Root, "demo", "flipbook.htm")));
         }
 
         [Fact]

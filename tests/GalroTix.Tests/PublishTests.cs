@@ -8,20 +8,23 @@ namespace GalroTix.Tests
 {
     public class PublishTests
     {
-        /// <summary>Publishes the new project "demo" for type from the main window; returns the output folder.</summary>
-        private static string Publish(PublishType type)
+        /// <summary>Publishes the new project "demo" for type from the main window, times times; returns the output folder.</summary>
+        private static string Publish(PublishType type, int times = 1)
         {
             string output = null;
             Ui.Run(() =>
             {
                 MetroMainForm main = Ui.OpenProject("demo");
-                Ui.Dialog(main, "btnPublish" + type, FormPublish.GetInstance, dialog =>
+                for (int i = 0; i < times; i++)
                 {
-                    Button publish = Ui.Find<Button>(dialog, "btnPublish");
-                    publish.PerformClick();
-                    Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
-                    Assert.Equal("Open folder", publish.Text);
-                });
+                    Ui.Dialog(main, "btnPublish" + type, FormPublish.GetInstance, dialog =>
+                    {
+                        Button publish = Ui.Find<Button>(dialog, "btnPublish");
+                        publish.PerformClick();
+                        Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
+                        Assert.Equal("Open folder", publish.Text);
+                    });
+                }
                 output = Path.Combine(main.projectFolder, type.ToString());
                 main.Close();
             });
@@ -40,16 +43,41 @@ namespace GalroTix.Tests
             Assert.Equal("Không", XmlMelveren.LoadFromXml(Path.Combine(output, "config.xml")).Properties.CloseButton);
         }
 
+        [Fact]
+        public void AFailedPublishIsReportedAndThePublishButtonComesBack()
+        {
+            Ui.Run(() =>
+            {
+                MetroMainForm main = Ui.OpenProject("demo");
+                string file = Path.Combine(main.projectFolder, "not-a-folder");
+                File.WriteAllText(file, "");
+                Ui.Dialog(main, "btnPublishWeb", FormPublish.GetInstance, dialog =>
+                {
+                    Ui.Find<Control>(dialog, "txdPath").Text = file;
+                    int shown = Ui.MessageBoxesClosed;
+                    using (Ui.CloseMessageBoxes())
+                    {
+                        Ui.Find<Button>(dialog, "btnPublish").PerformClick();
+                        Ui.WaitFor(() => Ui.MessageBoxesClosed > shown);
+                    }
+                    Assert.True(Ui.Find<Control>(dialog, "btnPublish").Enabled);
+                    Assert.False(Ui.Find<Control>(dialog, "statusLabel").Visible);
+                });
+                main.Close();
+            });
+        }
+
         [Theory]
         [InlineData(PublishType.Windows, "windows.exe")]
-        [InlineData(PublishType.WinKiosk, "np.htm")]
+        [InlineData(PublishType.WinKiosk, "np.exe")]
         public void WindowsTypesPackTheFolderIntoASelfExtractor(PublishType type, string package)
         {
-            string output = Publish(type);
+            string output = Publish(type, 2);
 
             using (ZipFile zip = ZipFile.Read(Path.Combine(output, package)))
             {
                 Assert.Contains("config.xml", zip.EntryFileNames);
+                Assert.DoesNotContain(package, zip.EntryFileNames);
                 Assert.DoesNotContain("flipbook.htm", zip.EntryFileNames);
                 Assert.DoesNotContain(zip.EntryFileNames, name => name.StartsWith("mac.app/"));
             }
@@ -63,7 +91,7 @@ namespace GalroTix.Tests
 
             Assert.True(File.Exists(Path.Combine(output, "config.xml")));
             Assert.True(File.Exists(Path.Combine(output, "mac.app", "Contents", "Info.plist")));
-            Assert.DoesNotContain(new[] { "flipbook.htm", "windows.exe", "np.htm" }, name => File.Exists(Path.Combine(output, name)));
+            Assert.DoesNotContain(new[] { "flipbook.htm", "windows.exe", "np.exe" }, name => File.Exists(Path.Combine(output, name)));
         }
     }
 }

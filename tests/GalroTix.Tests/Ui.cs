@@ -81,6 +81,34 @@ namespace GalroTix.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>Selects the first publish type of the dialog whose text holds marker.</summary>
+        public static void ChooseType(Form dialog, string marker)
+        {
+            ComboBox list = Find<ComboBox>(dialog, "rddTypePublish");
+            for (int i = list.Items.Count - 1; i >= 0; i--)
+            {
+                if (list.Items[i].ToString().Contains(marker)) list.SelectedIndex = i;
+            }
+            Assert.Contains(marker, list.SelectedItem.ToString());
+        }
+
+        public static int MessageBoxesClosed;
+
+        /// <summary>Starts closing each message box as it shows, counting it in MessageBoxesClosed.</summary>
+        public static System.Windows.Forms.Timer CloseMessageBoxes()
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name.Contains("MessageBox")) { form.Close(); MessageBoxesClosed++; break; }
+                }
+            };
+            closer.Start();
+            return closer;
+        }
+
         public static void WaitFor(Func<bool> condition)
         {
             Stopwatch watch = Stopwatch.StartNew();

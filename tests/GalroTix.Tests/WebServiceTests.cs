@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Ionic.Zip;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -55,15 +56,7 @@ namespace GalroTix.Tests
             Ui.Run(() =>
             {
                 RadButton button = new RadButton();
-                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form.GetType().Name.Contains("MessageBox")) { form.Close(); break; }
-                    }
-                };
-                closer.Start();
+                System.Windows.Forms.Timer closer = Ui.CloseMessageBoxes();
                 right = AppHelper.TestLogin(email, "secret", button);
                 wrong = AppHelper.TestLogin(email, "wrong", button);
                 closer.Dispose();
@@ -85,6 +78,30 @@ namespace GalroTix.Tests
             Assert.Equal(new byte[] { 80, 75, 5, 6 }, File.ReadAllBytes(Path.Combine(server.Uploads, email, "demo")));
             Assert.NotNull(AppHelper.WebUpload(email, "wrong", "other", zip));
             Assert.False(File.Exists(Path.Combine(server.Uploads, email, "other")));
+        }
+
+        [Fact]
+        public void WebPublishingToAPaidAccountUploadsTheOutput()
+        {
+            string email = NewEmail();
+            AppHelper.CreateAccount(email, "secret");
+            Ui.Run(() =>
+            {
+                MetroMainForm main = Ui.OpenProject("demo");
+                Ui.Dialog(main, "btnPublishWeb", FormPublish.GetInstance, dialog =>
+                {
+                    Ui.ChooseType(dialog, "trả phí");
+                    Ui.Find<Control>(dialog, "texEmail").Text = email;
+                    Ui.Find<Control>(dialog, "texPassword").Text = "secret";
+                    Ui.Find<Button>(dialog, "btnPublish").PerformClick();
+                    Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
+                });
+                main.Close();
+            });
+            using (ZipFile zip = ZipFile.Read(Path.Combine(server.Uploads, email, "demo")))
+            {
+                Assert.Contains("flipbook.htm", zip.EntryFileNames);
+            }
         }
     }
 }
