@@ -403,6 +403,11 @@ namespace PageSettingsDialogs
                 this.AutoPlayTrackBar.Value = 10;
                 this.AutoPlaySecondsLabel.Text = NativeMemory.MemoryPatcher.ResolveResourceString(2078);
             }
+            // The image of an earlier show is released before the preview is loaded again.
+            if (this.LogoPictureBox.Image != null)
+            {
+                this.LogoPictureBox.Image.Dispose();
+            }
             try
             {
                 // Any failure while building the path or loading the image, including a missing
@@ -456,51 +461,56 @@ namespace PageSettingsDialogs
 
         private void SelectLogoButton_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = NativeMemory.MemoryPatcher.ResolveResourceString(2108);
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                if (!Directory.Exists(MetroMainForm.Instance.projectSubFolder))
+                dialog.Filter = NativeMemory.MemoryPatcher.ResolveResourceString(2108);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    Directory.CreateDirectory(MetroMainForm.Instance.projectSubFolder);
-                }
-                // The old image has to be released here, before the previous logo file is deleted
-                // a few lines below.
-                if (this.LogoPictureBox.Image != null)
-                {
-                    this.LogoPictureBox.Image.Dispose();
-                    this.LogoPictureBox.Image = null;
-                }
-                try
-                {
-                    string path = Path.Combine(MetroMainForm.Instance.projectFolder, XmlMelveren.GetInstance().Properties.PageLogo.Value.Replace(NativeMemory.MemoryPatcher.ResolveResourceString(2202), NativeMemory.MemoryPatcher.ResolveResourceString(2208)));
-                    if (!string.IsNullOrEmpty(path) && File.Exists(path))
+                    if (!Directory.Exists(MetroMainForm.Instance.projectSubFolder))
                     {
-                        File.Delete(path);
+                        Directory.CreateDirectory(MetroMainForm.Instance.projectSubFolder);
                     }
+                    // The old image has to be released here, before the previous logo file is deleted
+                    // a few lines below.
+                    if (this.LogoPictureBox.Image != null)
+                    {
+                        this.LogoPictureBox.Image.Dispose();
+                        this.LogoPictureBox.Image = null;
+                    }
+                    try
+                    {
+                        string path = Path.Combine(MetroMainForm.Instance.projectFolder, XmlMelveren.GetInstance().Properties.PageLogo.Value.Replace(NativeMemory.MemoryPatcher.ResolveResourceString(2202), NativeMemory.MemoryPatcher.ResolveResourceString(2208)));
+                        if (!string.IsNullOrEmpty(path) && File.Exists(path))
+                        {
+                            File.Delete(path);
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    // The preview is loaded from the user's chosen file, not from the copy, so that
+                    // source file stays open while it is shown. A failed copy is shown and nothing is
+                    // saved.
+                    this.LogoPictureBox.Image = Image.FromFile(dialog.FileName);
+                    try
+                    {
+                        string destFileName = Path.Combine(MetroMainForm.Instance.projectFolder, NativeMemory.MemoryPatcher.ResolveResourceString(2214) + Path.GetFileName(dialog.FileName));
+                        File.Copy(dialog.FileName, destFileName, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        AppHelper.ShowMessage(ex.Message);
+                        return;
+                    }
+                    // The saved value has to name the copied file for the load in the Shown handler to
+                    // find it again.
+                    XmlMelveren.GetInstance().Properties.PageLogo.Value = NativeMemory.MemoryPatcher.ResolveResourceString(2232) + Path.GetFileName(dialog.FileName);
+                    // Height and width come from the loaded image, so they are stored in the image's
+                    // own pixels, not the 100 x 100 box size.
+                    XmlMelveren.GetInstance().Properties.PageLogo.Height = this.LogoPictureBox.Image.Height;
+                    XmlMelveren.GetInstance().Properties.PageLogo.Width = this.LogoPictureBox.Image.Width;
+                    XmlMelveren.GetInstance().Save();
                 }
-                catch
-                {
-                }
-                // The preview is loaded from the user's chosen file, not from the copy, so that
-                // source file stays open while it is shown; the copy's own failures are ignored.
-                this.LogoPictureBox.Image = Image.FromFile(dialog.FileName);
-                try
-                {
-                    string destFileName = Path.Combine(MetroMainForm.Instance.projectFolder, NativeMemory.MemoryPatcher.ResolveResourceString(2214) + Path.GetFileName(dialog.FileName));
-                    File.Copy(dialog.FileName, destFileName, true);
-                }
-                catch
-                {
-                }
-                // The saved value has to name the copied file for the load in the Shown handler to
-                // find it again.
-                XmlMelveren.GetInstance().Properties.PageLogo.Value = NativeMemory.MemoryPatcher.ResolveResourceString(2232) + Path.GetFileName(dialog.FileName);
-                // Height and width come from the loaded image, so they are stored in the image's
-                // own pixels, not the 100 x 100 box size.
-                XmlMelveren.GetInstance().Properties.PageLogo.Height = this.LogoPictureBox.Image.Height;
-                XmlMelveren.GetInstance().Properties.PageLogo.Width = this.LogoPictureBox.Image.Width;
-                XmlMelveren.GetInstance().Save();
             }
         }
 
