@@ -70,19 +70,12 @@ namespace GalroTix.Tests
         [Fact]
         public void WebPublishingToAFreeFtpServerUploadsTheOutput()
         {
-            Ui.Run(() =>
+            Ui.Publish(PublishType.Web, dialog =>
             {
-                MetroMainForm main = Ui.OpenProject("demo");
-                Ui.Dialog(main, "btnPublishWeb", FormPublish.GetInstance, dialog =>
-                {
-                    Ui.ChooseType(dialog, "miễn phí");
-                    Ui.Find<Control>(dialog, "txtWebHostname").Text = server.Host;
-                    Ui.Find<Control>(dialog, "txtWebUsername").Text = "user";
-                    Ui.Find<Control>(dialog, "txtWebPassword").Text = "secret";
-                    Ui.Find<Button>(dialog, "btnPublish").PerformClick();
-                    Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
-                });
-                main.Close();
+                Ui.ChooseType(dialog, "miễn phí");
+                Ui.Find<Control>(dialog, "txtWebHostname").Text = server.Host;
+                Ui.Find<Control>(dialog, "txtWebUsername").Text = "user";
+                Ui.Find<Control>(dialog, "txtWebPassword").Text = "secret";
             });
             Assert.Contains("<h1>demo</h1>", File.ReadAllText(Path.Combine(server.Root, "demo", "flipbook.htm")));
         }

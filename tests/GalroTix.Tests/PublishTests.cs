@@ -8,33 +8,10 @@ namespace GalroTix.Tests
 {
     public class PublishTests
     {
-        /// <summary>Publishes the new project "demo" for type from the main window, times times; returns the output folder.</summary>
-        private static string Publish(PublishType type, int times = 1)
-        {
-            string output = null;
-            Ui.Run(() =>
-            {
-                MetroMainForm main = Ui.OpenProject("demo");
-                for (int i = 0; i < times; i++)
-                {
-                    Ui.Dialog(main, "btnPublish" + type, FormPublish.GetInstance, dialog =>
-                    {
-                        Button publish = Ui.Find<Button>(dialog, "btnPublish");
-                        publish.PerformClick();
-                        Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
-                        Assert.Equal("Open folder", publish.Text);
-                    });
-                }
-                output = Path.Combine(main.projectFolder, type.ToString());
-                main.Close();
-            });
-            return output;
-        }
-
         [Fact]
         public void WebPutsTheBookNameAndCloseButtonIntoThePlayer()
         {
-            string output = Publish(PublishType.Web);
+            string output = Ui.Publish(PublishType.Web);
 
             string page = File.ReadAllText(Path.Combine(output, "flipbook.htm"));
             Assert.Contains("<h1>demo</h1>", page);
@@ -72,7 +49,7 @@ namespace GalroTix.Tests
         [InlineData(PublishType.WinKiosk, "np.exe")]
         public void WindowsTypesPackTheFolderIntoASelfExtractor(PublishType type, string package)
         {
-            string output = Publish(type, 2);
+            string output = Ui.Publish(type, times: 2);
 
             using (ZipFile zip = ZipFile.Read(Path.Combine(output, package)))
             {
@@ -87,7 +64,7 @@ namespace GalroTix.Tests
         [Fact]
         public void MacLeavesNoWebOrWindowsEntryFiles()
         {
-            string output = Publish(PublishType.Mac);
+            string output = Ui.Publish(PublishType.Mac);
 
             Assert.True(File.Exists(Path.Combine(output, "config.xml")));
             Assert.True(File.Exists(Path.Combine(output, "mac.app", "Contents", "Info.plist")));

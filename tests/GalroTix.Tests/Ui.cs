@@ -81,13 +81,44 @@ namespace GalroTix.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>
+        /// Publishes the new project "demo" for type from the main window, times times, after fill
+        /// has set up the dialog; returns the output folder.
+        /// </summary>
+        public static string Publish(PublishType type, Action<Form> fill = null, int times = 1)
+        {
+            string output = null;
+            Run(() =>
+            {
+                MetroMainForm main = OpenProject("demo");
+                for (int i = 0; i < times; i++)
+                {
+                    Dialog(main, "btnPublish" + type, FormPublish.GetInstance, dialog =>
+                    {
+                        fill?.Invoke(dialog);
+                        Button publish = Find<Button>(dialog, "btnPublish");
+                        publish.PerformClick();
+                        WaitFor(() => Find<Control>(dialog, "btnCancel").Visible);
+                        Assert.Equal("Open folder", publish.Text);
+                    });
+                }
+                output = Path.Combine(main.projectFolder, type.ToString());
+                main.Close();
+            });
+            return output;
+        }
+
         /// <summary>Selects the first publish type of the dialog whose text holds marker.</summary>
         public static void ChooseType(Form dialog, string marker)
         {
             ComboBox list = Find<ComboBox>(dialog, "rddTypePublish");
-            for (int i = list.Items.Count - 1; i >= 0; i--)
+            for (int i = 0; i < list.Items.Count; i++)
             {
-                if (list.Items[i].ToString().Contains(marker)) list.SelectedIndex = i;
+                if (list.Items[i].ToString().Contains(marker))
+                {
+                    list.SelectedIndex = i;
+                    break;
+                }
             }
             Assert.Contains(marker, list.SelectedItem.ToString());
         }

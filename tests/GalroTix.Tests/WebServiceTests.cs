@@ -85,18 +85,11 @@ namespace GalroTix.Tests
         {
             string email = NewEmail();
             AppHelper.CreateAccount(email, "secret");
-            Ui.Run(() =>
+            Ui.Publish(PublishType.Web, dialog =>
             {
-                MetroMainForm main = Ui.OpenProject("demo");
-                Ui.Dialog(main, "btnPublishWeb", FormPublish.GetInstance, dialog =>
-                {
-                    Ui.ChooseType(dialog, "trả phí");
-                    Ui.Find<Control>(dialog, "texEmail").Text = email;
-                    Ui.Find<Control>(dialog, "texPassword").Text = "secret";
-                    Ui.Find<Button>(dialog, "btnPublish").PerformClick();
-                    Ui.WaitFor(() => Ui.Find<Control>(dialog, "btnCancel").Visible);
-                });
-                main.Close();
+                Ui.ChooseType(dialog, "trả phí");
+                Ui.Find<Control>(dialog, "texEmail").Text = email;
+                Ui.Find<Control>(dialog, "texPassword").Text = "secret";
             });
             using (ZipFile zip = ZipFile.Read(Path.Combine(server.Uploads, email, "demo")))
             {
