@@ -6,8 +6,6 @@ using System.Diagnostics;
 using Telerik.WinControls.UI;
 
 using GalroTix.Xml;
-using System.Management;
-using System.Runtime.InteropServices;
 using Telerik.WinControls;
 using System.Windows.Forms;
 using System.Drawing;
