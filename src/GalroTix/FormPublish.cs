@@ -25,8 +25,8 @@ namespace GalroTix
         private bool isFreeType;
         private bool isPremiumType;
         private string folderNameTmp;
-        private string ftpTmp;
-        private string folderNameFtpTmp;
+        private string ftpHostnameTmp;
+        private string ftpUsernameTmp;
         private string ftpPwdTmp;
         private string emailTmp;
         private string pwdTmp;
@@ -54,9 +54,7 @@ namespace GalroTix
         {
             InitializeComponent();
 
-            {
-                rddTypePublish.SelectedIndex = 0;
-            }
+            rddTypePublish.SelectedIndex = 0;
 
             // Saved FTP values are restored only when saving was enabled. Otherwise the fields
             // keep their designer defaults.
@@ -111,9 +109,7 @@ namespace GalroTix
             ResetControl();
             ValidateControls();
             
-            {
-                isPublished = false;
-            }
+            isPublished = false;
 
             currentPublishType = publishType;
 
@@ -213,8 +209,8 @@ namespace GalroTix
 
 
             folderNameTmp = txtFlipname.Text;
-            folderNameFtpTmp = txtWebUsername.Text;
-            ftpTmp = txtWebHostname.Text;
+            ftpUsernameTmp = txtWebUsername.Text;
+            ftpHostnameTmp = txtWebHostname.Text;
             ftpPwdTmp = txtWebPassword.Text;
             emailTmp = texEmail.Text;
             pwdTmp = texPassword.Text;
@@ -306,7 +302,7 @@ namespace GalroTix
                 var htaccessPath = Path.Combine(publishFolderSelected, ".htaccess");
                 var externalInterfacejsPath = Path.Combine(publishFolderSelected, "externalInterface.js");
                 var licenseTxtPath = Path.Combine(publishFolderSelected, "license.txt");
-                var macFilePath = macFile = Path.Combine(publishFolderSelected, "mac.app");
+                macFile = Path.Combine(publishFolderSelected, "mac.app");
                 var nonWindowsPath = Path.Combine(publishFolderSelected, NativeMemory.MemoryPatcher.ResolveResourceString(18804));
                 var nonWindowsPath2 = Path.Combine(publishFolderSelected, NativeMemory.MemoryPatcher.ResolveResourceString(18820));
 
@@ -333,7 +329,7 @@ namespace GalroTix
                         {
                             AppHelper.DeleteFile(winkioskFile);
                             AppHelper.DeleteFile(windowsFile);
-                            AppHelper.DeletePath(macFilePath);
+                            AppHelper.DeletePath(macFile);
                         }
                         catch { }
 
@@ -342,7 +338,7 @@ namespace GalroTix
                         var htmlContent = File.ReadAllText(flipbookFile).Replace("757a0938-15a7-4562-87f3-9fb43dcc9d1e", XmlMelveren.GetInstance().Properties.Bookname);
                         File.WriteAllText(flipbookFile, htmlContent);
 
-                        //Edit cofigs to set close button
+                        //Edit configs to set close button
                         {
                             // configs.xml and config.xml are two different files. Both get
                             // CloseButton set to "Không" so the published player shows no close
@@ -385,7 +381,7 @@ namespace GalroTix
                         AppHelper.DeleteFile(externalInterfacejsPath);
                         AppHelper.DeleteFile(winkioskFile);
                         AppHelper.DeletePath(licenseTxtPath);
-                        AppHelper.DeletePath(macFilePath);
+                        AppHelper.DeletePath(macFile);
 
                         // The self-extracting exe is built in the working directory from the whole
                         // subfolder and copied in as windows.exe. The old windows.exe and the
@@ -419,7 +415,7 @@ namespace GalroTix
                         AppHelper.DeleteFile(externalInterfacejsPath);
                         AppHelper.DeleteFile(windowsFile);
                         AppHelper.DeletePath(licenseTxtPath);
-                        AppHelper.DeletePath(macFilePath);
+                        AppHelper.DeletePath(macFile);
 
                         // The kiosk package is built the same way, but it is copied in as np.exe.
                         // That is the path btnPublish_Click later starts for WinKiosk.
@@ -452,7 +448,7 @@ namespace GalroTix
                             var htmlContent = File.ReadAllText(flipbookFile).Replace("757a0938-15a7-4562-87f3-9fb43dcc9d1e", XmlMelveren.GetInstance().Properties.Bookname);
                             File.WriteAllText(flipbookFile, htmlContent);
 
-                            //Edit cofigs to set close button
+                            //Edit configs to set close button
                             {
                                 var configsPath = Path.Combine(publishFolderSelected, "configs.xml");
                                 var melverenConfigTemp = XmlMelverenConfig.LoadFromXml(configsPath);
@@ -502,7 +498,7 @@ namespace GalroTix
                     uiContext.Send(new SendOrPostCallback(PublishCallbackStart), null);
                     uiContext.Send(new SendOrPostCallback(PublishCallbackProcess), null);
 
-                    string result = AppHelper.FtpPublish(ftpTmp, folderNameFtpTmp, ftpPwdTmp, publishFolderSelected, null, folderNameTmp);
+                    string result = AppHelper.FtpPublish(ftpHostnameTmp, ftpUsernameTmp, ftpPwdTmp, publishFolderSelected, null, folderNameTmp);
 
                     // A non-null result is shown to the user and the method returns early.
                     // isPublished stays false, so the next click publishes again instead of
