@@ -512,8 +512,8 @@ namespace GalroTix
                 }
                 else if (isPremiumType)
                 {
-                    uiContext.Send(new SendOrPostCallback(PublishCallbackStart2), null);
-                    uiContext.Send(new SendOrPostCallback(PublishCallbackProcess2), null);
+                    uiContext.Send(new SendOrPostCallback(PublishCallbackStartPremium), null);
+                    uiContext.Send(new SendOrPostCallback(PublishCallbackProcess), null);
 
                     // The upload goes through a temporary zip of the subfolder. The zip is deleted
                     // whether or not the upload returned a result.
@@ -783,15 +783,9 @@ namespace GalroTix
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PublishCallbackStart2(object param)
+        private void PublishCallbackStartPremium(object param)
         {
             statusLabel.Text = "Publishing...";
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PublishCallbackProcess2(object param)
-        {
-            waitingBar.StartWaiting();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
