@@ -163,7 +163,7 @@ namespace PageSettingsDialogs
             this.LogoHintLabel.TabIndex = 15;
             this.LogoHintLabel.Text = NativeMemory.MemoryPatcher.ResolveResourceString(1096);
 
-            this.OkButton.Anchor = (AnchorStyles)(AnchorStyles.Right | AnchorStyles.Bottom);
+            this.OkButton.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
             this.OkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OkButton.Location = new System.Drawing.Point(235, 270);
             this.OkButton.Name = NativeMemory.MemoryPatcher.ResolveResourceString(1334);
@@ -383,17 +383,17 @@ namespace PageSettingsDialogs
         {
             // Settings are reloaded from the project file each time the dialog is shown, so edits
             // that were never saved with OK are discarded on the next show.
-            XmlMelveren doo = XmlMelveren.LoadFromXml(Path.Combine(MetroMainForm.Instance.projectFolder, NativeMemory.MemoryPatcher.ResolveResourceString(2006)));
-            this.RenderPdfBackwardCheckBox.Checked = doo.Properties.RenderPdfBackward == NativeMemory.MemoryPatcher.ResolveResourceString(2032);
-            this.ReadBackwardCheckBox.Checked = doo.Properties.ReadBackward == NativeMemory.MemoryPatcher.ResolveResourceString(2040);
-            this.CloseButtonCheckBox.Checked = doo.Properties.CloseButton == NativeMemory.MemoryPatcher.ResolveResourceString(2048);
-            this.AutoPlayCheckBox.Checked = doo.Properties.AutoPlay.Value == NativeMemory.MemoryPatcher.ResolveResourceString(2056);
+            XmlMelveren melveren = XmlMelveren.LoadFromXml(Path.Combine(MetroMainForm.Instance.projectFolder, NativeMemory.MemoryPatcher.ResolveResourceString(2006)));
+            this.RenderPdfBackwardCheckBox.Checked = melveren.Properties.RenderPdfBackward == NativeMemory.MemoryPatcher.ResolveResourceString(2032);
+            this.ReadBackwardCheckBox.Checked = melveren.Properties.ReadBackward == NativeMemory.MemoryPatcher.ResolveResourceString(2040);
+            this.CloseButtonCheckBox.Checked = melveren.Properties.CloseButton == NativeMemory.MemoryPatcher.ResolveResourceString(2048);
+            this.AutoPlayCheckBox.Checked = melveren.Properties.AutoPlay.Value == NativeMemory.MemoryPatcher.ResolveResourceString(2056);
             try
             {
                 // Stored time is in milliseconds and the track bar works in whole seconds, so
                 // 15000 becomes 15; integer division drops any remainder, so 15500 also shows 15.
                 // A result outside 1..60 throws and falls to the catch below.
-                this.AutoPlayTrackBar.Value = doo.Properties.AutoPlay.Time / 1000;
+                this.AutoPlayTrackBar.Value = melveren.Properties.AutoPlay.Time / 1000;
                 this.AutoPlaySecondsLabel.Text = this.AutoPlayTrackBar.Value.ToString() + NativeMemory.MemoryPatcher.ResolveResourceString(2064);
             }
             catch
@@ -412,7 +412,7 @@ namespace PageSettingsDialogs
             {
                 // Any failure while building the path or loading the image, including a missing
                 // PageLogo value, leaves the preview empty instead of stopping the dialog.
-                string path = Path.Combine(MetroMainForm.Instance.projectFolder, doo.Properties.PageLogo.Value.Replace(NativeMemory.MemoryPatcher.ResolveResourceString(2096), NativeMemory.MemoryPatcher.ResolveResourceString(2102)));
+                string path = Path.Combine(MetroMainForm.Instance.projectFolder, melveren.Properties.PageLogo.Value.Replace(NativeMemory.MemoryPatcher.ResolveResourceString(2096), NativeMemory.MemoryPatcher.ResolveResourceString(2102)));
                 if (File.Exists(path))
                 {
                     // Image.FromFile keeps the file open until the image is disposed, which is why
